@@ -256,7 +256,7 @@ namespace PelvoDor
                 string subidentifikace = di.Name.Substring(0, identifikace.Length);
 
                 // v případě, že se nejedna o nulu, hledam podle názvu adresáře
-                if (identifikace != "0")
+                if (identifikace != "0000000")
                 {
                     if (subidentifikace == identifikace)
                     {
@@ -287,7 +287,7 @@ namespace PelvoDor
             // This requires at least two BMP files under the folder, subfolders included. The
             // first one returned is treated as the rear image and the second as the front, so
             // which is which follows the order Directory.GetFiles returns.
-            Bitmap image = new Bitmap(allFiles[0]);
+            Bitmap image = new Bitmap(allFiles[0].Replace('\\', Path.DirectorySeparatorChar));
             // The crop is 247 by 433, the same size as PicBox1 and PicBox2, so a click's e.Y is a
             // pixel row of the cropped scan with no scaling. Changing either size breaks every
             // millimetre conversion.
@@ -307,7 +307,7 @@ namespace PelvoDor
             this.pbID.Image = imagecislo;
 
             // druhý obrázek
-            image = new Bitmap(allFiles[1]);
+            image = new Bitmap(allFiles[1].Replace('\\', Path.DirectorySeparatorChar));
             this.PredniObrazek = image.Clone(newSize, image.PixelFormat);
 
             //zpracování velikosti obrázku
@@ -882,18 +882,18 @@ namespace PelvoDor
 
             // The samples are read from the application directory, and each must be at least 33 by
             // 19 pixels. Only the top-left 33 by 19 is hashed.
-            Bitmap bitmap = new Bitmap(startupPath + "\\sample83.bmp");
+            Bitmap bitmap = new Bitmap(Path.Combine(startupPath, "sample83.bmp"));
             Rectangle meritko = new Rectangle(0, 0, 33, 19);
             Bitmap testbm = bitmap.Clone(meritko, bitmap.PixelFormat);
             this.iHashVzorek83 = GetHash(testbm);
 
             // 102
-            bitmap = new Bitmap(startupPath + "\\sample102.bmp");
+            bitmap = new Bitmap(Path.Combine(startupPath, "sample102.bmp"));
             testbm = bitmap.Clone(meritko, bitmap.PixelFormat);
             this.iHashVzorek102 = GetHash(testbm);
 
             // 129
-            bitmap = new Bitmap(startupPath + "\\sample129.bmp");
+            bitmap = new Bitmap(Path.Combine(startupPath, "sample129.bmp"));
             testbm = bitmap.Clone(meritko, bitmap.PixelFormat);
             this.iHashVzorek129 = GetHash(testbm);
 

@@ -154,7 +154,7 @@ namespace PelvoDor
         /// Empties the folder but keeps it. The first failure stops the remaining deletions, and
         /// items already deleted stay gone.
         /// </summary>
-        public void ClearDirectory(string destDirName)
+        public static void ClearDirectory(string destDirName)
         {
             if (Directory.Exists(destDirName)) //složka existuje
             {
@@ -186,7 +186,7 @@ namespace PelvoDor
         /// Recursive copy. Every "SMP" in a file or folder name becomes "OB", and existing files in
         /// the target are overwritten.
         /// </summary>
-        public void ProcessDirectory(string sourceDirName, string destDirName)
+        public static void ProcessDirectory(string sourceDirName, string destDirName)
         {
             DirectoryInfo dir = new DirectoryInfo(sourceDirName);
             DirectoryInfo[] dirs = dir.GetDirectories();
@@ -247,7 +247,7 @@ namespace PelvoDor
             // These are column indexes of the bound table's order. Reordering dt_copy columns
             // means changing these numbers. Grid rows map to dt_copy rows by index, and users
             // cannot add or delete rows.
-            if (cislo_sloupce == 3 || cislo_sloupce == 4 || cislo_sloupce == 5)
+            if (cislo_sloupce == 2 || cislo_sloupce == 3 || cislo_sloupce == 4)
             {
                 DataRow chbovy = dt_copy.Rows[cislo_radku];
                 double spek1 = Convert.ToDouble(chbovy["spek1"]);
