@@ -144,7 +144,10 @@ namespace PelvoDor
             var destRect = new Rectangle(0, 0, width, height);
             var destImage = new Bitmap(width, height);
 
-            destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            // libgdiplus (Mono) načte BMP s rozlišením 0, které SetResolution odmítne.
+            if (image.HorizontalResolution > 0) {
+                destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            }
 
             using (var graphics = Graphics.FromImage(destImage)) {
                 graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
