@@ -204,6 +204,8 @@ namespace PelvoDor
                 {
                     row[sloupec] = opraveny[sloupec];
                 }
+                // Řádek může být rozeditovaný v mřížce Vysledky; bez potvrzení by jej zrušení editace vrátilo.
+                row.EndEdit();
             }
         }
 

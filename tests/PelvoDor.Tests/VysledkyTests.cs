@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Xunit;
@@ -37,6 +38,41 @@ namespace PelvoDor.Tests
                 Assert.Equal(1234, list.Cell(2, 1).GetValue<int>());
                 Assert.Equal(58.5, list.Cell(2, 6).GetValue<double>());
             }
+        }
+
+        [Fact]
+        public void UlozeniVratiZvireMimoRozsahKeZmereni()
+        {
+            Pomocnik.NoveHlavniOkno();
+            Pomocnik.Zvire2Snimky(Pomocnik.Cesta("data", Pomocnik.Zvire));
+            Variables.datum = "261213";
+            Variables.dtVysledky.Rows.Add(1234u, 150.0, 12.0, 15.0, 50.0, 0.0, (byte)2, "data\\" + Pomocnik.Zvire, true);
+
+            using (Vysledky vysledky = new Vysledky(Variables.datum))
+            {
+                var okna = Pomocnik.Obsluz(() => vysledky.ShowDialog(), okno =>
+                {
+                    if (okno is Prohlizec)
+                    {
+                        Pomocnik.Prvek<TextBox>(okno, "tbVaha").Text = "95";
+                        Pomocnik.Prvek<Button>(okno, "btnKonec").PerformClick();
+                        return true;
+                    }
+                    if (okno is Vysledky)
+                    {
+                        // první Ulož vrátí zvíře ke změření, druhé uloží opravené
+                        Pomocnik.Prvek<Button>(okno, "btnUloz").PerformClick();
+                        Pomocnik.Prvek<Button>(okno, "btnUloz").PerformClick();
+                        return true;
+                    }
+                    return false;
+                });
+                Assert.Equal(new[] { "Výsledky", "Chybná data", "Manuální analýza" }, okna);
+            }
+
+            DataRow zvire = Variables.dtVysledky.Rows.Cast<DataRow>().Single();
+            Assert.Equal(95.0, zvire["vaha"]);
+            Assert.Equal(MainForm.VypocetLM(12, 15, 50), zvire["lm"]);
         }
 
         [Fact]
