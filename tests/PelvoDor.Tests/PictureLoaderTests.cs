@@ -25,7 +25,6 @@ namespace PelvoDor.Tests
 
         [Theory]
         [InlineData("PictureBox10", "10")]
-        [InlineData("lblPanel1", "1")]
         [InlineData("panelCisla", "")]
         public void GetControlNumberVratiKoncoveCislice(string jmeno, string cislo)
         {

@@ -26,10 +26,9 @@ namespace PelvoDor.Tests
             Directory.CreateDirectory(Pomocnik.Cesta("data", Pomocnik.Zvire));
             Directory.CreateDirectory(Pomocnik.Cesta("data", "123456712345678-01-1"));
 
-            string prvni = Prohlizec.NajdiAdresar("0", 0, "data\\");
-            string druhy = Prohlizec.NajdiAdresar("0", 1, "data\\");
+            string[] adresare = { Prohlizec.NajdiAdresar("0", 0, "data\\"), Prohlizec.NajdiAdresar("0", 1, "data\\") };
 
-            Assert.Equal(new[] { "data\\" + Pomocnik.Zvire, "data\\123456712345678-01-1" }, new[] { prvni, druhy }.OrderBy(a => a == "data\\123456712345678-01-1"));
+            Assert.Equal(new[] { "data\\" + Pomocnik.Zvire, "data\\123456712345678-01-1" }, adresare.OrderBy(a => a, System.StringComparer.Ordinal));
         }
 
         [Theory]
