@@ -22,9 +22,9 @@ namespace PelvoDor
         {
             InitializeComponent();
 
-            // Adresář programu v Dokumentech, do něj ukládá Nastaveni config.xml
+            // Adresář programu v Dokumentech, do něj ukládá Nastaveni config.xml; data\ čte Zpracovat i Vysledky
             Variables.AdresaProUkladani = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Quavito") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(Variables.AdresaProUkladani);
+            Directory.CreateDirectory(Path.Combine(Variables.AdresaProUkladani, "data"));
             Variables.datum = DateTime.Now.ToString("yyMMdd");
 
             // Pořadí sloupců je pevné: Vysledky čte sloupce podle indexu a export maže 8. a 9. sloupec.
