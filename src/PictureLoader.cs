@@ -28,6 +28,8 @@ namespace PelvoDor
         {
 
             this.InitializeComponent();
+            // rozložení po přizpůsobení velikosti písmu, handler proběhl už uvnitř InitializeComponent
+            this.PictureLoaderResize(this, EventArgs.Empty);
             this.pbLoader.Click += new EventHandler(MainForm.pbHelpClick);
             SourceAdresar = adresar;
             // The parent folder name must split on '-' into at least three parts, and its first

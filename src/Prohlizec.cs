@@ -316,6 +316,8 @@ namespace PelvoDor
             this.NumberOfPixelsPredni = this.ZjistiMeritko(temp2);
 
             // kontorla rozlišnosti zadaného měřítka (Mělo by se vkládat pouze 10 mm stupnice)
+            // Zpráva předchozího zvířete se smaže, zvíře se dvěma měřítky 52 zůstane bez zprávy.
+            this.lblChyba.Text = "";
             if (this.NumberOfPixelsPredni != 52 || this.NumberOfPixelsZadni != 52)
             {
                 // Only 52 pixels per 10 mm passes without a message. Any other result, including 0
@@ -351,7 +353,8 @@ namespace PelvoDor
 
             if (this.tbSpek2.Text != "0")
             {
-                this.spek2coord = this.NumberOfPixelsZadni / 10 * int.Parse(this.tbSpek2.Text);
+                // spek2 and sval lie on the front image, so they use the front image's scale.
+                this.spek2coord = this.NumberOfPixelsPredni / 10 * int.Parse(this.tbSpek2.Text);
                 this.PridejCaru(this.spek2coord, 2);
             }
 
@@ -359,7 +362,7 @@ namespace PelvoDor
             {
                 // The stored sval is a depth below spek2, so the spek2 row is added back to get a
                 // row measured from the top. spek2coord must therefore be set before this line.
-                this.svalcoord = this.NumberOfPixelsZadni / 10 * int.Parse(this.tbSval.Text) + this.spek2coord;
+                this.svalcoord = this.NumberOfPixelsPredni / 10 * int.Parse(this.tbSval.Text) + this.spek2coord;
                 this.PridejCaru(this.svalcoord, 2);
             }
         }
@@ -587,7 +590,7 @@ namespace PelvoDor
         {
             if (this.KontrolaRozmeru())
             {
-                if (this.KontrolaPlatnostiDat())
+                if (this.KontrolaPlatnostiDat(1))
                 {
                     this.ProchazeniTabulky(1);
                 }
@@ -607,7 +610,7 @@ namespace PelvoDor
         {
             if (this.KontrolaRozmeru())
             {
-                if (this.KontrolaPlatnostiDat())
+                if (this.KontrolaPlatnostiDat(-1))
                 {
                     this.ProchazeniTabulky(-1);
                 }
@@ -621,8 +624,9 @@ namespace PelvoDor
         /// <summary>
         /// Kontrola platnosti dat
         /// </summary>
+        /// <param name="posun">Posun indexu, na který obsluha přejde (1 = Další, -1 = Předchozí, 0 = Uložit)</param>
         /// <returns>Zda je vše v pořádku</returns>
-        private bool KontrolaPlatnostiDat()
+        private bool KontrolaPlatnostiDat(int posun)
         {
             uint ID;
             if (!uint.TryParse(this.tbID.Text, out ID))
@@ -649,7 +653,9 @@ namespace PelvoDor
                 // edits are kept whichever way the operator navigates.
                 this.UlozData();
 
-                if (this.PoradivTabulce == 1)
+                // The states follow the index the operator lands on, which is evaluated before
+                // ProchazeniTabulky moves there.
+                if (this.PoradivTabulce + posun == 0)
                 {
                     this.btnPredchozi.Enabled = false;
                 }
@@ -658,10 +664,9 @@ namespace PelvoDor
                     this.btnPredchozi.Enabled = true;
                 }
 
-                // This is evaluated before the index moves. With 5 records at index 3, the next
-                // Dalsi lands on the last record, so Dalsi is disabled, saving is enabled and
-                // closing no longer warns.
-                if (this.PocetZaznamu != this.PoradivTabulce + 2)
+                // With 5 records at index 3, the next Dalsi lands on the last record, so Dalsi is
+                // disabled, saving is enabled and closing no longer warns.
+                if (this.PocetZaznamu != this.PoradivTabulce + posun + 1)
                 {
                     this.btnDalsi.Enabled = true;
                 }
@@ -752,7 +757,7 @@ namespace PelvoDor
         {
             if (this.KontrolaRozmeru())
             {
-                if (this.KontrolaPlatnostiDat())
+                if (this.KontrolaPlatnostiDat(0))
                 {
                     // pokud jsou zadná správné data uložíme je a dáme pokyn k uozavření formu
                     this.UlozData();

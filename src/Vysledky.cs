@@ -25,6 +25,8 @@ namespace PelvoDor
         public Vysledky(string datum)
         {
             InitializeComponent();
+            // rozložení po přizpůsobení velikosti písmu, handler proběhl už uvnitř InitializeComponent
+            VysledkyResize(this, EventArgs.Empty);
             pbVysledky.Click += MainForm.pbHelpClick;
             
             dt_copy = Variables.dtVysledky.Copy();
