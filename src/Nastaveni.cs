@@ -3,6 +3,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 
@@ -72,7 +74,7 @@ namespace PelvoDor
                         chyba = true;
                     }
 
-                    writerSkupiny.AppendLine("\t\t<skupina jmeno=\"" + dgvr.Cells["jmeno"].Value + "\" cislo=\"" + dgvr.Cells["cislo"].Value + "\"/>");
+                    writerSkupiny.AppendLine("\t\t<skupina jmeno=\"" + SecurityElement.Escape(dgvr.Cells["jmeno"].Value.ToString()) + "\" cislo=\"" + dgvr.Cells["cislo"].Value + "\"/>");
                 }
             }
             // The shared builder closes the groups element and opens the companies element. The
@@ -97,15 +99,15 @@ namespace PelvoDor
                         chyba = true;
                     }
 
-                    // Counts characters only, so "12345678" passes. An empty number also fails
-                    // here, giving two messages.
-                    if (dgvr.Cells["id"].Value.ToString().Length != 8)
+                    // Only eight digits pass. An empty number also fails here, giving two
+                    // messages.
+                    if (dgvr.Cells["id"].Value.ToString().Length != 8 || !dgvr.Cells["id"].Value.ToString().All(char.IsDigit))
                     {
                         textChyby = textChyby + "Číslo podniku musí být osmimístné. Chyba u podniku " + dgvr.Cells["jmeno"].Value;
                         chyba = true;
                     }
 
-                    writerSkupiny.AppendLine("\t\t<podnik jmeno=\"" + dgvr.Cells["jmeno"].Value + "\" cislo=\"" + dgvr.Cells["id"].Value + "\" />");
+                    writerSkupiny.AppendLine("\t\t<podnik jmeno=\"" + SecurityElement.Escape(dgvr.Cells["jmeno"].Value.ToString()) + "\" cislo=\"" + dgvr.Cells["id"].Value + "\" />");
                 }
             }
 
@@ -120,7 +122,7 @@ namespace PelvoDor
                 StreamWriter writer = new StreamWriter(pathAppData, false, Encoding.UTF8);
                 writer.WriteLine("<?xml version=\"1.0\"?>");
                 writer.WriteLine("<config>");
-                writer.WriteLine("\t<adresa_programu>" + Variables.cesta_programu + "</adresa_programu>");
+                writer.WriteLine("\t<adresa_programu>" + SecurityElement.Escape(Variables.cesta_programu) + "</adresa_programu>");
                 writer.WriteLine("\t<rovnice konstanta=\"63,87\" spek1=\"0,447\" spek2=\"0,510\" sval=\"0,128\" />");
                 writer.WriteLine("\t<skupiny>");
                 writer.WriteLine(writerSkupiny.ToString());

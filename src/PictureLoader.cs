@@ -82,7 +82,9 @@ namespace PelvoDor
                 newpb.Location = new Point(top, i);
 
 
-                newpb.Image = PictureLoader.ResizeImage(Image.FromFile(soubor), 300);
+                using (Image zdroj = Image.FromFile(soubor)) {
+                    newpb.Image = PictureLoader.ResizeImage(zdroj, 300);
+                }
 
                 newpb.Click += new EventHandler(pb_Click);
                 newpb.DoubleClick += new EventHandler(pb_DoubleClick);
@@ -110,7 +112,8 @@ namespace PelvoDor
             ctrl = this.Controls.Find(CtrlName, true);
             Label lblupperPicture = (Label)ctrl[0];
             // An empty lower label means the picture is unassigned. Otherwise the click unassigns
-            // it from the active animal.
+            // it from the animal that holds it, which need not be the active one.
+            int CisloPanelu = this.ActivePanel;
             if (lblKonecnyObrazek.Text == "") {
                 if (SeznamPanelu[this.ActivePanel - 1].PocetObrazku < 2) {
                     lblKonecnyObrazek.Text = SeznamPanelu[this.ActivePanel - 1].CisloZvirete;
@@ -119,22 +122,28 @@ namespace PelvoDor
                     MessageBox.Show("Zvíře již má vybrány dva obrázky", "Chyba v zadání", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             } else {
-                SeznamPanelu[this.ActivePanel - 1].RemovePicture(lblupperPicture.Text);
+                CisloPanelu = SeznamPanelu.FindIndex(p => p.CisloZvirete == lblKonecnyObrazek.Text && (p.PredniObrazek == lblupperPicture.Text || p.ZadniObrazek == lblupperPicture.Text)) + 1;
+                SeznamPanelu[CisloPanelu - 1].RemovePicture(lblupperPicture.Text);
                 lblKonecnyObrazek.Text = "";
             }
             // Panel 1 gets this counter label from the designer. Later panels get it when
             // ActivatePanel creates them.
-            CtrlName = "lblPocetObrazku" + this.ActivePanel;
+            CtrlName = "lblPocetObrazku" + CisloPanelu;
             ctrl = this.Controls.Find(CtrlName, true);
             lblKonecnyObrazek = (Label)ctrl[0];
-            lblKonecnyObrazek.Text = "Počet obrázků : " + SeznamPanelu[this.ActivePanel - 1].PocetObrazku;
+            lblKonecnyObrazek.Text = "Počet obrázků : " + SeznamPanelu[CisloPanelu - 1].PocetObrazku;
         }
         void pb_DoubleClick(object sender, EventArgs e)
         {
             PictureBox obrazek = (PictureBox)sender;
             string CisloObrazku = GetControlNumber(obrazek.Name);
             pbDetail.Visible = true;
-            pbDetail.Image = PictureLoader.ResizeImage(Image.FromFile(allfiles[int.Parse(CisloObrazku) - 1]), 700);
+            if (pbDetail.Image != null) {
+                pbDetail.Image.Dispose();
+            }
+            using (Image zdroj = Image.FromFile(allfiles[int.Parse(CisloObrazku) - 1])) {
+                pbDetail.Image = PictureLoader.ResizeImage(zdroj, 700);
+            }
         }
         public static Bitmap ResizeImage(Image image, int width)
         {
@@ -321,10 +330,10 @@ namespace PelvoDor
                         System.IO.Directory.CreateDirectory(destinationPath);
                     }
 
-                    // File.Copy without overwrite throws if the file already exists. In that case
-                    // the Clear below is skipped and the list keeps its entries.
-                    System.IO.File.Copy(SourceAdresar + "\\" + PanelDat.PredniObrazek, destinationPath + PanelDat.PredniObrazek);
-                    System.IO.File.Copy(SourceAdresar + "\\" + PanelDat.ZadniObrazek, destinationPath + PanelDat.ZadniObrazek);
+                    // The source is looked up in allfiles, because a picture may lie in a subfolder.
+                    // Existing files in the target are overwritten, as in Vysledky.ProcessDirectory.
+                    System.IO.File.Copy(Array.Find(allfiles, soubor => Path.GetFileName(soubor) == PanelDat.PredniObrazek), destinationPath + PanelDat.PredniObrazek, true);
+                    System.IO.File.Copy(Array.Find(allfiles, soubor => Path.GetFileName(soubor) == PanelDat.ZadniObrazek), destinationPath + PanelDat.ZadniObrazek, true);
 
                 }
                 pom++;

@@ -307,11 +307,13 @@ namespace PelvoDor
             this.pbID.Image = imagecislo;
 
             // druhý obrázek
+            image.Dispose();
             image = new Bitmap(allFiles[1].Replace('\\', Path.DirectorySeparatorChar));
             this.PredniObrazek = image.Clone(newSize, image.PixelFormat);
 
             //zpracování velikosti obrázku
             Bitmap temp2 = image.Clone(meritko, image.PixelFormat);
+            image.Dispose();
 
             this.NumberOfPixelsPredni = this.ZjistiMeritko(temp2);
 
@@ -344,17 +346,16 @@ namespace PelvoDor
             if (this.tbSpek1.Text != "0")
             {
                 // This rebuilds the line position from the stored millimetres with the same
-                // truncated factor that KresliObrazek divides by. At scale 52, 20 mm gives 5 * 20
-                // = 100 px, which converts back to 20. int.Parse requires the box to hold a whole
-                // number.
-                this.spek1coord = this.NumberOfPixelsZadni / 10 * int.Parse(this.tbSpek1.Text);
+                // factor that KresliObrazek divides by. At scale 52, 20 mm gives 5.2 * 20 = 104 px,
+                // which converts back to 20. int.Parse requires the box to hold a whole number.
+                this.spek1coord = (int)Math.Round(this.NumberOfPixelsZadni / 10f * int.Parse(this.tbSpek1.Text));
                 this.PridejCaru(this.spek1coord, 1);
             }
 
             if (this.tbSpek2.Text != "0")
             {
                 // spek2 and sval lie on the front image, so they use the front image's scale.
-                this.spek2coord = this.NumberOfPixelsPredni / 10 * int.Parse(this.tbSpek2.Text);
+                this.spek2coord = (int)Math.Round(this.NumberOfPixelsPredni / 10f * int.Parse(this.tbSpek2.Text));
                 this.PridejCaru(this.spek2coord, 2);
             }
 
@@ -362,7 +363,7 @@ namespace PelvoDor
             {
                 // The stored sval is a depth below spek2, so the spek2 row is added back to get a
                 // row measured from the top. spek2coord must therefore be set before this line.
-                this.svalcoord = this.NumberOfPixelsPredni / 10 * int.Parse(this.tbSval.Text) + this.spek2coord;
+                this.svalcoord = (int)Math.Round(this.NumberOfPixelsPredni / 10f * int.Parse(this.tbSval.Text)) + this.spek2coord;
                 this.PridejCaru(this.svalcoord, 2);
             }
         }
@@ -438,6 +439,7 @@ namespace PelvoDor
                     lResult.Add(bmpMin.GetPixel(i, j).GetBrightness() < 0.5f);
                 }
             }
+            bmpMin.Dispose();
             return lResult;
         }
 
@@ -516,22 +518,21 @@ namespace PelvoDor
             }
 
             // převod Pixelů na mm
-            float spek1mm = this.NumberOfPixelsZadni / 10;    // Síla Spek.
-            // NumberOfPixels is an int, so the division by 10 truncates before the result becomes
-            // a float: 52 gives 5, 43 gives 4 and 33 gives 3 pixels per millimetre.
-            float spek2mm = this.NumberOfPixelsPredni / 10;   // Síla Spek.
-            float svalmm = this.NumberOfPixelsPredni / 10;    // Délka Sval
+            float spek1mm = this.NumberOfPixelsZadni / 10f;    // Síla Spek.
+            // NumberOfPixels counts pixels per 10 mm: 52 gives 5.2, 43 gives 4.3 and 33 gives 3.3
+            // pixels per millimetre.
+            float spek2mm = this.NumberOfPixelsPredni / 10f;   // Síla Spek.
+            float svalmm = this.NumberOfPixelsPredni / 10f;    // Délka Sval
 
-            // Example at scale 52: a click at row 102 gives 102 / 5 = 20.4, rounded to 20 mm.
-            // Math.Round with no mode rounds halves to even, so at scale 43 row 90 gives 90 / 4 =
-            // 22.5, which rounds to 22.
+            // Example at scale 52: a click at row 104 gives 104 / 5.2 = 20 mm, and row 102 gives
+            // 19.6, rounded to 20 mm. Math.Round with no mode rounds halves to even.
             this.tbSpek1.Text = Convert.ToString(Math.Round((double)(this.spek1coord / spek1mm), 0));
             this.tbSpek2.Text = Convert.ToString(Math.Round((double)(this.spek2coord / spek2mm), 0));
 
             if (this.svalcoord / svalmm - this.spek2coord / spek2mm > 0)
             {
                 // Sval is the distance from the spek2 line down to the sval line, not from the
-                // top. Example at scale 52: svalcoord 350 and spek2coord 100 give 70 - 20 = 50 mm.
+                // top. Example at scale 52: svalcoord 364 and spek2coord 104 give 70 - 20 = 50 mm.
                 // If the sval line is not below spek2, or sval is unset, the box shows 0.
                 this.tbSval.Text = Convert.ToString(Math.Round((double)(this.svalcoord / svalmm - this.spek2coord / spek2mm), 0));
             }
@@ -579,6 +580,7 @@ namespace PelvoDor
             }
 
             graph.Dispose();
+            pen.Dispose();
         }
 
         /// <summary>
@@ -891,11 +893,15 @@ namespace PelvoDor
             Rectangle meritko = new Rectangle(0, 0, 33, 19);
             Bitmap testbm = bitmap.Clone(meritko, bitmap.PixelFormat);
             this.iHashVzorek83 = GetHash(testbm);
+            bitmap.Dispose();
+            testbm.Dispose();
 
             // 102
             bitmap = new Bitmap(Path.Combine(startupPath, "sample102.bmp"));
             testbm = bitmap.Clone(meritko, bitmap.PixelFormat);
             this.iHashVzorek102 = GetHash(testbm);
+            bitmap.Dispose();
+            testbm.Dispose();
 
             // 129
             bitmap = new Bitmap(Path.Combine(startupPath, "sample129.bmp"));

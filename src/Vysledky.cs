@@ -191,7 +191,6 @@ namespace PelvoDor
         public static void ProcessDirectory(string sourceDirName, string destDirName)
         {
             DirectoryInfo dir = new DirectoryInfo(sourceDirName);
-            DirectoryInfo[] dirs = dir.GetDirectories();
 
             try
             {
@@ -208,6 +207,7 @@ namespace PelvoDor
             {
                 MainForm.Chyba("Zdrojový adresář nebyl nalezen: " + sourceDirName, true);
             }
+            DirectoryInfo[] dirs = dir.GetDirectories();
 
             // Get the file contents of the directory to copy.
             FileInfo[] files = dir.GetFiles();
@@ -247,11 +247,11 @@ namespace PelvoDor
             int cislo_sloupce = data.ColumnIndex;
 
             // These are column indexes of the bound table's order. Reordering dt_copy columns
-            // means changing these numbers. Grid rows map to dt_copy rows by index, and users
-            // cannot add or delete rows.
+            // means changing these numbers. The grid may be sorted, so the row is taken from the
+            // grid row's bound item.
             if (cislo_sloupce == 2 || cislo_sloupce == 3 || cislo_sloupce == 4)
             {
-                DataRow chbovy = dt_copy.Rows[cislo_radku];
+                DataRow chbovy = ((DataRowView)dgVysledky.Rows[cislo_radku].DataBoundItem).Row;
                 double spek1 = Convert.ToDouble(chbovy["spek1"]);
                 double spek2 = Convert.ToDouble(chbovy["spek2"]);
                 double sval = Convert.ToDouble(chbovy["sval"]);
@@ -269,14 +269,16 @@ namespace PelvoDor
 
             if (radek < dt_copy.Rows.Count)
             {
-                string zvire_id = dt_copy.Rows[radek]["id"].ToString();
+                // Podle zobrazeného řádku, mřížka může být seřazená jinak než tabulka.
+                DataRow zvire = ((DataRowView)dgVysledky.Rows[radek].DataBoundItem).Row;
+                string zvire_id = zvire["id"].ToString();
 
                 if (cell.ColumnIndex == 0)
                 {
                     string adresar = "";
                     // A path is looked up only when none is stored, so a path already found is
                     // never overwritten.
-                    if (dt_copy.Rows[radek]["adresar"].ToString() == "")
+                    if (zvire["adresar"].ToString() == "")
                     {
                         adresar = Prohlizec.NajdiAdresar(zvire_id, 0, "data\\");
 
@@ -286,7 +288,7 @@ namespace PelvoDor
                         }
 
                         // připíše cestu k fotce, pokud existuje a pokud už nějaka ni je není tak ji nepřepíše
-                        dt_copy.Rows[radek]["adresar"] = adresar;
+                        zvire["adresar"] = adresar;
                     }
                 }
             }

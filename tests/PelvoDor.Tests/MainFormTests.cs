@@ -104,7 +104,7 @@ namespace PelvoDor.Tests
         {
             Pomocnik.NoveHlavniOkno();
             Assert.False(Nastaveni.SeznamExistuje);
-            Variables.dtPodniky.Rows.Add("12345678", "Podnik A");
+            Variables.dtPodniky.Rows.Add("12345678", "Novák & syn \"A\"");
             Variables.dtSkupiny.Rows.Add(5u, "Skupina B");
             using (Nastaveni nastaveni = new Nastaveni(Variables.dtPodniky, Variables.dtSkupiny))
             {
@@ -124,9 +124,9 @@ namespace PelvoDor.Tests
             Assert.Equal(63.87f, Variables.konstanta);
             Assert.Equal(0.128f, Variables.sval);
             Assert.Equal(new object[] { 5u, "Skupina B" }, Variables.dtSkupiny.Rows[0].ItemArray);
-            Assert.Equal(new object[] { "12345678", "Podnik A" }, Variables.dtPodniky.Rows.Cast<DataRow>().Single().ItemArray);
+            Assert.Equal(new object[] { "12345678", "Novák & syn \"A\"" }, Variables.dtPodniky.Rows.Cast<DataRow>().Single().ItemArray);
             // podnik vybraný v hlavním okně pojmenuje hlášení
-            Assert.Equal("Podnik A", Variables.Podnik);
+            Assert.Equal("Novák & syn \"A\"", Variables.Podnik);
         }
 
         [Fact]

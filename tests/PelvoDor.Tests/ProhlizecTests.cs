@@ -63,7 +63,8 @@ namespace PelvoDor.Tests
                 Assert.Equal("Chybné měřítko jednoho z obrázků!52|43", Pomocnik.Prvek<Label>(prohlizec, "lblChyba").Text);
                 Pomocnik.Zavolej(prohlizec, "PicBox1MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 100, 0));
 
-                Assert.Equal("25", Pomocnik.Prvek<TextBox>(prohlizec, "tbSpek1").Text);
+                // 100 / 4,3 px na mm
+                Assert.Equal("23", Pomocnik.Prvek<TextBox>(prohlizec, "tbSpek1").Text);
                 Assert.Equal("10", Pomocnik.Prvek<TextBox>(prohlizec, "tbSpek2").Text);
                 Assert.Equal("50", Pomocnik.Prvek<TextBox>(prohlizec, "tbSval").Text);
             }
